@@ -15,6 +15,7 @@ namespace Brimeto.Csi.SampleCE.Controls
             // The condition always returns true, so every mouse-down routed through
             // ControlMouseDown tries to show the menu.
             RGesture = new RGesture(() => true);
+            txtGuid.MouseDown += RGesture.ControlMouseDown;
         }
 
         public RGesture RGesture { get; set; }
