@@ -148,7 +148,7 @@ namespace Brimeto.Csi.SampleCE.Controls
 			// DevicesControl
 			//
 			this.AutoScaleDimensions=new System.Drawing.SizeF(96F, 96F);
-			this.AutoScaleMode=AutoScaleMode.Font;
+			this.AutoScaleMode=AutoScaleMode.Dpi;
 			this.Controls.Add(this.listView1);
 			this.Controls.Add(this.buttonCopy);
 			this.Controls.Add(this.buttonStart);

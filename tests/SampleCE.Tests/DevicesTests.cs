@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -42,7 +43,11 @@ namespace Brimeto.Csi.SampleCE.Tests
         {
             using (var main = Ui.Start())
             {
-                var links = Ui.Find<ComboBox>(Ui.Open(main, "Devices"), "comboBox1");
+                var screen = Ui.Open(main, "Devices");
+                var links = Ui.Find<ComboBox>(screen, "comboBox1");
+
+                // Scaling keeps the screen as designed at this display's 96 DPI.
+                Assert.Equal(new Size(72, 20), Ui.Find<Button>(screen, "buttonStart").Size);
 
                 Assert.Equal(new[] { "Bluetooth", "Network" }, links.Items.Cast<object>().Select(link => link.ToString()));
                 Assert.Equal(0, links.SelectedIndex);
