@@ -84,7 +84,7 @@ namespace Brimeto.Csi.SampleCE.Tests
                 Ui.Find<TextBox>(screen, "txtGuid").Text = "typed-guid";
 
                 Ui.Find<Button>(screen, "buttonFetchLicenseOnline").PerformClick();
-                Ui.WaitForStatus(main, status => status == "Error: The licence server refused FetchLicenseOnline for typed-guid");
+                Ui.WaitForStatus(main, status => status == "Error: The license server refused FetchLicenseOnline for typed-guid");
             }
         }
 
@@ -98,7 +98,7 @@ namespace Brimeto.Csi.SampleCE.Tests
 
                 Ui.Find<TabControl>(screen, "tabControl1").SelectedIndex = 1;
                 Ui.Find<Button>(screen, "btnLicenseOnline").PerformClick();
-                Ui.WaitForStatus(main, status => status == "Error: The licence server refused LicenseOnline for " + guid);
+                Ui.WaitForStatus(main, status => status == "Error: The license server refused LicenseOnline for " + guid);
             }
         }
 
@@ -117,11 +117,11 @@ namespace Brimeto.Csi.SampleCE.Tests
 
                 Ui.Find<TextBox>(screen, "txtGuidExternal").Text = "external-guid";
                 add.PerformClick();
-                Ui.WaitForStatus(main, status => status == "Error:The licence server refused AddProductLicense PN-7 for external-guid");
+                Ui.WaitForStatus(main, status => status == "Error:The license server refused AddProductLicense PN-7 for external-guid");
 
                 Ui.Find<TextBox>(screen, "txtGuidExternal").Text = "";
                 add.PerformClick();
-                Ui.WaitForStatus(main, status => status == "Error:The licence server refused AddProductLicense PN-7 for " + guid);
+                Ui.WaitForStatus(main, status => status == "Error:The license server refused AddProductLicense PN-7 for " + guid);
             }
         }
     }

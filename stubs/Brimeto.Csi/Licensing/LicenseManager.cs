@@ -1,5 +1,5 @@
-// Stand-in for the device's outside licensing library and its licence server. It gives this
-// device's GUID and reads a licence file, but it can validate no licence, and the licence server
+// Stand-in for the device's outside licensing library and its license server. It gives this
+// device's GUID and reads a license file, but it can validate no license, and the license server
 // that it stands for refuses every request: nothing here makes or accepts a key.
 using System;
 using System.IO;
@@ -23,7 +23,7 @@ namespace Brimeto.Csi.Licensing
 
 		private static string Refuse(string request, string guid)
 		{
-			throw new InvalidOperationException("The licence server refused " + request + " for " + guid);
+			throw new InvalidOperationException("The license server refused " + request + " for " + guid);
 		}
 
 		public static IAsyncResult BeginGetSerialNumber(AsyncCallback callback)

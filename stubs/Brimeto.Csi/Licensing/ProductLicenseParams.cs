@@ -1,4 +1,4 @@
-// Stand-in for the device's outside licensing library: what a product licence is asked for with.
+// Stand-in for the device's outside licensing library: what a product license is asked for with.
 namespace Brimeto.Csi.Licensing
 {
 	public class ProductLicenseParams
