@@ -15,8 +15,8 @@ namespace Brimeto.Csi.SampleCE.Controls
 		private Button buttonCopy;
 		private ListView listView1;
 
-		public DevicesControl(StatusUpdateDelegate deleg):
-			base(deleg)
+		public DevicesControl(StatusUpdateDelegate statusUpdate):
+			base(statusUpdate)
 		{
 			InitializeComponent();
 			_manager.DeviceDiscovered+=ManagerOnDeviceDiscovered;
